@@ -124,8 +124,7 @@ namespace Ebootr
         }
 
         /// <summary>
-        /// Returns false on any failure, and the stream is closed only on that path. On success, fs
-        /// is left open.
+        /// Returns false on any failure. The stream is closed on both paths.
         /// </summary>
         private bool BlockWriteFileFromEboot(string filename, EbootFile ebf)
         {
@@ -140,6 +139,7 @@ namespace Ebootr
                 byte[] tempData = eb.getFile(ebf);
                 Application.DoEvents();
                 blockWriteToFile(fs, tempData);
+                fs.Close();
                 Application.DoEvents();
                 writing_file.Text = "";
                 return true;
@@ -387,8 +387,7 @@ namespace Ebootr
 
         private void param_button_Click(object sender, EventArgs e)
         {
-            // Unlike the other part buttons, a cancelled dialog here sets param to null.
-            if (MakeNewEboot()) { new_eboot_data.param = getBytesFriendly("SFO Packages (*.SFO)|*.SFO"); update_buttons(); }
+            if (MakeNewEboot()) { new_eboot_data.param = getBytesFriendly("SFO Packages (*.SFO)|*.SFO") ?? new_eboot_data.param; update_buttons(); }
         }
 
         private void newFromEverything_Click(object sender, EventArgs e)
@@ -795,8 +794,7 @@ namespace Ebootr
         private void extractDataPSARToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (IsNotLoadedCheck()) { return; }
-            // This checks psp's size, not psar's, before offering to extract psar.
-            if (eb.size_psp > 0)
+            if (eb.size_psar > 0)
             {
                 SaveFileDialog s = new SaveFileDialog();
                 s.Filter = "PSAR Files (*.PSAR)|*.psar";

@@ -1,0 +1,15 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Ebootr
+{
+    public partial class ImageView : Form
+    {
+        public ImageView(Image image)
+        {
+            InitializeComponent();
+            pictureBox1.Image = image;
+            ClientSize = image.Size;
+        }
+    }
+}
