@@ -14,7 +14,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Drives Form1 the way its menus and buttons do, answers the dialogs that opens, and writes
+    /// Drives Form1 the way its menus and buttons do, answers the dialogs they open, and writes
     /// the packages the tests read.
     /// </summary>
     static class Ui
@@ -35,9 +35,9 @@ namespace Security.Tests
 
         /// <summary>
         /// Runs call and answers each dialog it opens with the next answer: a path for a file or
-        /// folder dialog, the text of a button to press, or an
-        /// Action&lt;Form&gt;. Returns the text of each message box shown. Fails when an answer is
-        /// left unused or a dialog comes with none left.
+        /// folder dialog, the text of a button to press, or an Action&lt;Form&gt;. Returns the text
+        /// of each message box shown. Fails when an answer is left unused or a dialog comes with
+        /// none left.
         /// </summary>
         public static List<string> Answer(Action call, params object[] answers)
         {
