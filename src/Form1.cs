@@ -20,7 +20,7 @@ namespace Ebootr
         {
             InitializeComponent();
             // The New tab is shown only after one of the New commands.
-            NewTabPage.Hide();
+            tabControl1.TabPages.Remove(NewTabPage);
             update_buttons();
         }
 
@@ -55,15 +55,18 @@ namespace Ebootr
             o.Filter = "PSP Binary Package files (*.PBP)|*.pbp";
             if (o.ShowDialog() != DialogResult.Cancel)
             {
+                eboot_file previous = eb;
                 eb = new eboot_file(o.FileName);
+                if (previous != null) { previous.Dispose(); }
                 // eb is kept only if its first four bytes match the PBP magic. Otherwise it is
-                // cleared so that later commands treat nothing as loaded.
+                // closed and cleared so that later commands treat nothing as loaded.
                 if (!CompareArrays(eb.magic, MAGIC_PBP))
                 {
                     MessageBox.Show(string.Format(
                         MenuResources.InvalidEbootHeader,
                         ArrToHexString(MAGIC_PBP), ArrToHexString(eb.magic)),
                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    eb.Dispose();
                     eb = null;
                     return;
                 }
@@ -124,7 +127,7 @@ namespace Ebootr
         }
 
         /// <summary>
-        /// Returns false on any failure. The stream is closed on both paths.
+        /// Shows an error and returns false on any failure. The stream is closed on both paths.
         /// </summary>
         private bool BlockWriteFileFromEboot(string filename, EbootFile ebf)
         {
@@ -148,6 +151,7 @@ namespace Ebootr
             {
                 try { if (fs != null) { fs.Close(); } }
                 catch { }
+                MessageBox.Show("Could not extract " + GetLogicalFilename(ebf) + " to " + filename, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -179,7 +183,7 @@ namespace Ebootr
         private void newFromScratch_Click(object sender, EventArgs e)
         {
             new_eboot_data = new eboot_data_struct();
-            NewTabPage.Show();
+            if (!tabControl1.TabPages.Contains(NewTabPage)) { tabControl1.TabPages.Add(NewTabPage); }
             tabControl1.SelectedTab = NewTabPage;
             update_buttons();
         }
@@ -265,7 +269,7 @@ namespace Ebootr
                     writing_file.Text = "";
                     writing_progress.Text = "";
                     update_buttons();
-                    NewTabPage.Show();
+                    if (!tabControl1.TabPages.Contains(NewTabPage)) { tabControl1.TabPages.Add(NewTabPage); }
                     tabControl1.SelectedTab = NewTabPage;
                     toolStripProgressBar1.Value = 0;
                 }
@@ -468,7 +472,7 @@ namespace Ebootr
                 writing_progress.Text = "";
                 toolStripProgressBar1.Value = 0;
                 update_buttons();
-                NewTabPage.Show();
+                if (!tabControl1.TabPages.Contains(NewTabPage)) { tabControl1.TabPages.Add(NewTabPage); }
                 tabControl1.SelectedTab = NewTabPage;
             }
             catch (Exception ex)
@@ -699,32 +703,40 @@ namespace Ebootr
                 // The sections must be written in the same order as the offsets summed above, or
                 // every offset in the header would point at the wrong data.
                 FileStream writeme = new FileStream(save.FileName, FileMode.Create);
-                writing_progress.Text = "Writing PBP Header";
-                writeme.Write(pbp_header, 0, 40);
-                this.Enabled = false;
-                writing_file.Text = "Param.SFO:";
-                blockWriteToFile(writeme, new_eboot_data.param);
-                writing_file.Text = "icon0.PNG:";
-                blockWriteToFile(writeme, new_eboot_data.icon0);
-                writing_file.Text = "Icon1.PMF:";
-                blockWriteToFile(writeme, new_eboot_data.icon1);
-                writing_file.Text = "Pic0.PNG:";
-                blockWriteToFile(writeme, new_eboot_data.pic0);
-                writing_file.Text = "Pic1.PNG:";
-                blockWriteToFile(writeme, new_eboot_data.pic1);
-                writing_file.Text = "Snd0.AT3:";
-                blockWriteToFile(writeme, new_eboot_data.snd0);
-                writing_file.Text = "Data.PSP:";
-                blockWriteToFile(writeme, new_eboot_data.psp);
-                writing_file.Text = "Data.PSAR:";
-                blockWriteToFile(writeme, new_eboot_data.psar);
-                writing_file.Text = "";
-                this.Enabled = true;
-                toolStripProgressBar1.Value = 0; toolStripProgressBar1.Maximum = 1;
-                Application.DoEvents();
-                writeme.Close();
-                // The saved file is reopened as the current package, which replaces the reader
-                // disposed above.
+                // The stream is closed and the form enabled again even if a write fails.
+                try
+                {
+                    writing_progress.Text = "Writing PBP Header";
+                    writeme.Write(pbp_header, 0, 40);
+                    this.Enabled = false;
+                    writing_file.Text = "Param.SFO:";
+                    blockWriteToFile(writeme, new_eboot_data.param);
+                    writing_file.Text = "icon0.PNG:";
+                    blockWriteToFile(writeme, new_eboot_data.icon0);
+                    writing_file.Text = "Icon1.PMF:";
+                    blockWriteToFile(writeme, new_eboot_data.icon1);
+                    writing_file.Text = "Pic0.PNG:";
+                    blockWriteToFile(writeme, new_eboot_data.pic0);
+                    writing_file.Text = "Pic1.PNG:";
+                    blockWriteToFile(writeme, new_eboot_data.pic1);
+                    writing_file.Text = "Snd0.AT3:";
+                    blockWriteToFile(writeme, new_eboot_data.snd0);
+                    writing_file.Text = "Data.PSP:";
+                    blockWriteToFile(writeme, new_eboot_data.psp);
+                    writing_file.Text = "Data.PSAR:";
+                    blockWriteToFile(writeme, new_eboot_data.psar);
+                    writing_file.Text = "";
+                    toolStripProgressBar1.Value = 0; toolStripProgressBar1.Maximum = 1;
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    this.Enabled = true;
+                    writeme.Close();
+                }
+                // The saved file is reopened as the current package. The reader it replaces is
+                // disposed first.
+                if (eb != null) { eb.Dispose(); }
                 eb = new eboot_file(save.FileName);
                 tabControl1.SelectedTab = OpenTabPage;
                 this.UseWaitCursor = false;

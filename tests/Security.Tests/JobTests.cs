@@ -22,7 +22,7 @@ namespace Security.Tests
                 var menu = Ui.Get<MenuStrip>(form, "menuStrip1");
                 Assert.Equal(new[] { "File", "Extract", "Help" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 var tabs = Ui.Get<TabControl>(form, "tabControl1");
-                Assert.Equal(new[] { "Open", "New" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                Assert.Equal(new[] { "Open" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.NotNull(form.Icon);
                 Assert.NotNull(Ui.Get<ToolStripMenuItem>(form, "saveToolStripMenuItem").Image);
             }
