@@ -32,11 +32,11 @@ namespace Ebootr
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.OpenTabPage = new System.Windows.Forms.TabPage();
             this.textBox1 = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.view_pic1_button = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.view_pic0_button = new System.Windows.Forms.Button();
             this.NewTabPage = new System.Windows.Forms.TabPage();
-            this.button11 = new System.Windows.Forms.Button();
+            this.xmb_preview_button = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.param_button = new System.Windows.Forms.Button();
             this.psar_button = new System.Windows.Forms.Button();
@@ -128,9 +128,9 @@ namespace Ebootr
             // OpenTabPage
             // 
             this.OpenTabPage.Controls.Add(this.textBox1);
-            this.OpenTabPage.Controls.Add(this.button2);
+            this.OpenTabPage.Controls.Add(this.view_pic1_button);
             this.OpenTabPage.Controls.Add(this.pictureBox1);
-            this.OpenTabPage.Controls.Add(this.button1);
+            this.OpenTabPage.Controls.Add(this.view_pic0_button);
             this.OpenTabPage.Location = new System.Drawing.Point(4, 22);
             this.OpenTabPage.Name = "OpenTabPage";
             this.OpenTabPage.Padding = new System.Windows.Forms.Padding(3);
@@ -151,15 +151,15 @@ namespace Ebootr
             this.textBox1.TabIndex = 3;
             this.textBox1.WordWrap = false;
             // 
-            // button2
+            // view_pic1_button
             // 
-            this.button2.Location = new System.Drawing.Point(5, 122);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(143, 23);
-            this.button2.TabIndex = 5;
-            this.button2.Text = "view pic1.png";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.view_pic1_button.Location = new System.Drawing.Point(5, 122);
+            this.view_pic1_button.Name = "view_pic1_button";
+            this.view_pic1_button.Size = new System.Drawing.Size(143, 23);
+            this.view_pic1_button.TabIndex = 5;
+            this.view_pic1_button.Text = "view pic1.png";
+            this.view_pic1_button.UseVisualStyleBackColor = true;
+            this.view_pic1_button.Click += new System.EventHandler(this.view_pic1_button_Click);
             // 
             // pictureBox1
             // 
@@ -169,19 +169,19 @@ namespace Ebootr
             this.pictureBox1.TabIndex = 4;
             this.pictureBox1.TabStop = false;
             // 
-            // button1
+            // view_pic0_button
             // 
-            this.button1.Location = new System.Drawing.Point(5, 93);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(143, 23);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "view pic0.png";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.view_pic0_button.Location = new System.Drawing.Point(5, 93);
+            this.view_pic0_button.Name = "view_pic0_button";
+            this.view_pic0_button.Size = new System.Drawing.Size(143, 23);
+            this.view_pic0_button.TabIndex = 5;
+            this.view_pic0_button.Text = "view pic0.png";
+            this.view_pic0_button.UseVisualStyleBackColor = true;
+            this.view_pic0_button.Click += new System.EventHandler(this.view_pic0_button_Click);
             // 
             // NewTabPage
             // 
-            this.NewTabPage.Controls.Add(this.button11);
+            this.NewTabPage.Controls.Add(this.xmb_preview_button);
             this.NewTabPage.Controls.Add(this.groupBox2);
             this.NewTabPage.Controls.Add(this.groupBox1);
             this.NewTabPage.Location = new System.Drawing.Point(4, 22);
@@ -192,15 +192,15 @@ namespace Ebootr
             this.NewTabPage.Text = "New";
             this.NewTabPage.UseVisualStyleBackColor = true;
             // 
-            // button11
+            // xmb_preview_button
             // 
-            this.button11.Location = new System.Drawing.Point(231, 151);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(225, 23);
-            this.button11.TabIndex = 9;
-            this.button11.Text = "Show basic XMB Preview";
-            this.button11.UseVisualStyleBackColor = true;
-            this.button11.Click += new System.EventHandler(this.button11_Click);
+            this.xmb_preview_button.Location = new System.Drawing.Point(231, 151);
+            this.xmb_preview_button.Name = "xmb_preview_button";
+            this.xmb_preview_button.Size = new System.Drawing.Size(225, 23);
+            this.xmb_preview_button.TabIndex = 9;
+            this.xmb_preview_button.Text = "Show basic XMB Preview";
+            this.xmb_preview_button.UseVisualStyleBackColor = true;
+            this.xmb_preview_button.Click += new System.EventHandler(this.xmb_preview_button_Click);
             // 
             // groupBox2
             // 
@@ -642,8 +642,8 @@ namespace Ebootr
         private System.Windows.Forms.ToolStripMenuItem extractAllToolStripMenuItem;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button view_pic1_button;
+        private System.Windows.Forms.Button view_pic0_button;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage OpenTabPage;
         private System.Windows.Forms.TabPage NewTabPage;
@@ -668,7 +668,7 @@ namespace Ebootr
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem contentsToolStripMenuItem;
-        private System.Windows.Forms.Button button11;
+        private System.Windows.Forms.Button xmb_preview_button;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         private System.Windows.Forms.ToolStripStatusLabel writing_file;

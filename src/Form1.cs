@@ -509,7 +509,7 @@ namespace Ebootr
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void view_pic0_button_Click(object sender, EventArgs e)
         {
             if (IsNotLoadedCheck()) { return; }
             try { ImageView IMV = new ImageView(Image.FromStream(new MemoryStream(eb.getFile(EbootFile.Pic0)))); IMV.ShowDialog(); }
@@ -517,7 +517,7 @@ namespace Ebootr
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void view_pic1_button_Click(object sender, EventArgs e)
         {
             if (IsNotLoadedCheck()) { return; }
             try { ImageView IMV = new ImageView(Image.FromStream(new MemoryStream(eb.getFile(EbootFile.Pic1)))); IMV.ShowDialog(); }
@@ -902,7 +902,7 @@ namespace Ebootr
         /// This draws a rough XMB screen. pic1 is drawn at the top-left, icon0 is vertically
         /// centred on line 136, and pic0 is anchored to the bottom-right of a 480x272 area.
         /// </summary>
-        private void button11_Click(object sender, EventArgs e)
+        private void xmb_preview_button_Click(object sender, EventArgs e)
         {
             Image bg = new Bitmap(MenuResources.XmbDefaultBackground);
             Image icon0 = MenuResources.default_psp_icon;

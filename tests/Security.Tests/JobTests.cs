@@ -45,9 +45,9 @@ namespace Security.Tests
             var form = Ui.Opened(Ui.Pbp(Ui.Sections()));
             Size shown = Size.Empty;
             Action<Form> look = f => { shown = Ui.Get<PictureBox>(f, "pictureBox1").Image.Size; f.Close(); };
-            Ui.Answer(() => Ui.Click(form, "button1_Click"), look);
+            Ui.Answer(() => Ui.Click(form, "view_pic0_button_Click"), look);
             Assert.Equal(new Size(30, 20), shown);
-            Ui.Answer(() => Ui.Click(form, "button2_Click"), look);
+            Ui.Answer(() => Ui.Click(form, "view_pic1_button_Click"), look);
             Assert.Equal(new Size(480, 272), shown);
         }
 
@@ -126,7 +126,7 @@ namespace Security.Tests
             Ui.Click(form, "newFromEverything_Click");
             Ui.Get<eboot_data_struct>(form, "new_eboot_data").pic1 = new byte[0];
             Bitmap shown = null;
-            Ui.Answer(() => Ui.Click(form, "button11_Click"),
+            Ui.Answer(() => Ui.Click(form, "xmb_preview_button_Click"),
                 (Action<Form>)(f => { shown = (Bitmap)Ui.Get<PictureBox>(f, "pictureBox1").Image; f.Close(); }));
             Assert.Equal(new Size(480, 272), shown.Size);
             Assert.Equal(Color.Black.ToArgb(), shown.GetPixel(5, 5).ToArgb());
