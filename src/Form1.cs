@@ -74,8 +74,7 @@ namespace Ebootr
                 // icon.
                 try
                 {
-                    byte[] temp = eb.getFile(EbootFile.Icon0);
-                    pictureBox1.Image = Image.FromStream(new MemoryStream(temp));
+                    pictureBox1.Image = Image.FromStream(new MemoryStream(eb.getFile(EbootFile.Icon0)));
                 }
                 catch
                 {
@@ -312,8 +311,7 @@ namespace Ebootr
             o.Filter = filter;
             if (o.ShowDialog() != DialogResult.Cancel)
             {
-                byte[] temp = System.IO.File.ReadAllBytes(o.FileName);
-                return temp;
+                return File.ReadAllBytes(o.FileName);
             }
             return null;
 
@@ -662,10 +660,8 @@ namespace Ebootr
                 // Each offset is the running sum of the header and every earlier section. For
                 // example, with a 40-byte header, a 1000-byte param and a 5000-byte icon0, the
                 // offsets are 40, 1040 and 6040.
-                uint fileOffset = 0;
-                try { fileOffset = 40; }
-                catch { }
-                finally { Array.Copy(BitConverter.GetBytes(fileOffset), 0, pbp_header, 8, 4); }
+                uint fileOffset = 40;
+                Array.Copy(BitConverter.GetBytes(fileOffset), 0, pbp_header, 8, 4);
 
                 // The try only guards a null section, which then adds nothing. The finally still
                 // writes the current offset, so an absent section gets the same offset as the next
