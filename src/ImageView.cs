@@ -8,7 +8,7 @@ namespace Ebootr
         public ImageView(Image image)
         {
             InitializeComponent();
-            pictureBox1.Image = image;
+            pictureBox1.BackgroundImage = image;
             ClientSize = image.Size;
         }
     }

@@ -44,7 +44,7 @@ namespace Security.Tests
         {
             var form = Ui.Opened(Ui.Pbp(Ui.Sections()));
             Size shown = Size.Empty;
-            Action<Form> look = f => { shown = Ui.Get<PictureBox>(f, "pictureBox1").Image.Size; f.Close(); };
+            Action<Form> look = f => { shown = Ui.Get<PictureBox>(f, "pictureBox1").BackgroundImage.Size; f.Close(); };
             Ui.Answer(() => Ui.Click(form, "view_pic0_button_Click"), look);
             Assert.Equal(new Size(30, 20), shown);
             Ui.Answer(() => Ui.Click(form, "view_pic1_button_Click"), look);
@@ -127,7 +127,7 @@ namespace Security.Tests
             Ui.Get<eboot_data_struct>(form, "new_eboot_data").pic1 = new byte[0];
             Bitmap shown = null;
             Ui.Answer(() => Ui.Click(form, "xmb_preview_button_Click"),
-                (Action<Form>)(f => { shown = (Bitmap)Ui.Get<PictureBox>(f, "pictureBox1").Image; f.Close(); }));
+                (Action<Form>)(f => { shown = (Bitmap)Ui.Get<PictureBox>(f, "pictureBox1").BackgroundImage; f.Close(); }));
             Assert.Equal(new Size(480, 272), shown.Size);
             Assert.Equal(Color.Black.ToArgb(), shown.GetPixel(5, 5).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(25, 136).ToArgb());
