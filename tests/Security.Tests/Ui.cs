@@ -72,10 +72,11 @@ namespace Security.Tests
         static void Respond(Form f, object answer)
         {
             var path = answer as string;
+            var folder = f.GetType().GetField("owner", Members)?.GetValue(f) as FolderBrowserDialog;
             if (answer is Action<Form>) { ((Action<Form>)answer)(f); }
-            else if (f.GetType().GetField("owner", Members)?.GetValue(f) is FolderBrowserDialog)
+            else if (folder != null)
             {
-                ((FolderBrowserDialog)f.GetType().GetField("owner", Members).GetValue(f)).SelectedPath = path;
+                folder.SelectedPath = path;
                 Press(f, "OK");
             }
             else if (path.Contains("/"))
